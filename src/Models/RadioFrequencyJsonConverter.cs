@@ -12,11 +12,11 @@ public sealed class RadioFrequencyJsonConverter : JsonConverter<RadioFrequency>
         // Accepts both quoted strings and bare numbers; strings parse with invariant culture, so a
         // comma decimal separator fails.
         var megahertz = reader.TokenType == JsonTokenType.String
-            ? decimal.Parse(reader.GetString() ?? "0", CultureInfo.InvariantCulture)
+            ? decimal.Parse(reader.GetString() ?? "0", NumberStyles.Number & ~NumberStyles.AllowThousands, CultureInfo.InvariantCulture)
             : reader.GetDecimal();
 
         // Values rejected by TryCreate fall back to RadioFrequency.Default instead of throwing, so
-        // bad input never fails deserialization.
+        // out-of-range input never fails deserialization.
         return RadioFrequency.TryCreate(megahertz, out var frequency)
             ? frequency
             : RadioFrequency.Default;

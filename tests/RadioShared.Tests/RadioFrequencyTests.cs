@@ -71,6 +71,7 @@ public class RadioFrequencyTests
         Assert.Equal(RadioFrequency.Create(128.5m), JsonSerializer.Deserialize<RadioFrequency>("128.5"));
         Assert.Equal(RadioFrequency.Create(121.5m), JsonSerializer.Deserialize<RadioFrequency>("\"121.5\""));
         Assert.Equal(RadioFrequency.Default, JsonSerializer.Deserialize<RadioFrequency>("300"));
+        Assert.Throws<FormatException>(() => JsonSerializer.Deserialize<RadioFrequency>("\"128,5\""));
         Assert.Equal(128.000m, RadioFrequency.Default.Megahertz);
     }
 
